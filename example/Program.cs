@@ -6,6 +6,7 @@ namespace Example {
     using System.Windows.Forms;
     using CustomControl.BorderControl;
     using CustomControl.CommonHelper;
+    using CustomControl.HatchStyleControl;
     using CustomControl.NewTALTAVIOControl;
     using CustomControl.TextureControl;
 
@@ -28,6 +29,7 @@ namespace Example {
                 Image = LoadImage.GetImageList()[0], ImageAlign = ContentAlignment.MiddleLeft
             };
             BorderControl border = new BorderControl { Location = new Point(10, 80) };
+            HatchStyleControl hatch = new HatchStyleControl { Location = new Point(230, 10) };
             DialogResult result = DialogResult.None;
             TextureBrush texture = null;
             Action print = delegate {
@@ -37,6 +39,9 @@ namespace Example {
                 BorderControlResultInfo info = (BorderControlResultInfo)border.Tag;
                 Console.WriteLine("Border: " + (DashStyle)info.X_DashStyle + ", width " + info.X_Width + ", " + (DashCap)info.X_DashCap
                     + ", " + info.X_BorderColor.Name + ", " + (LineCap)info.X_StartLineCap + " to " + (LineCap)info.X_EndLineCap);
+                PatternResult pattern = (PatternResult)hatch.Tag;
+                Console.WriteLine("Hatch: " + (HatchStyle)pattern.HatchStyle + ", " + pattern.HatchBrushForeColor.Name + " on "
+                    + pattern.HatchBrushBgColor.Name + ", cell " + pattern.SelectedHatchStyleObject);
             };
             textureButton.Click += delegate {
                 TextureControlForm dialog = new TextureControlForm(new List<string>(args));
@@ -45,7 +50,7 @@ namespace Example {
                 print();
             };
             form.FormClosed += delegate { print(); };
-            form.Controls.AddRange(new Control[] { colorList, textureButton, border });
+            form.Controls.AddRange(new Control[] { colorList, textureButton, border, hatch });
             Application.Run(form);
         }
     }
