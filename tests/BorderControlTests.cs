@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Linq;
 using System.Windows.Forms;
 using CustomControl.BorderControl;
 using CustomControl.NewTALTAVIOControl;
@@ -30,6 +31,12 @@ namespace CustomControl.Tests
                 Assert.Equal(Color.Red, info.X_BorderColor);
                 Assert.Equal(LineCap.Triangle, (LineCap)info.X_StartLineCap);
                 Assert.Equal(LineCap.ArrowAnchor, (LineCap)info.X_EndLineCap);
+
+                // Only the values that a Pen takes without further objects are offered.
+                Assert.DoesNotContain(DashStyle.Custom, ((ComboBox)border.Controls["comboDashStyle"]).Items.Cast<object>());
+                object[] caps = ((ComboBox)border.Controls["comboEndCap"]).Items.Cast<object>().ToArray();
+                Assert.DoesNotContain(LineCap.Custom, caps);
+                Assert.DoesNotContain(LineCap.AnchorMask, caps);
             }
         }
     }
