@@ -11,7 +11,6 @@ namespace CustomControl.BorderControl
     /// </summary>
     public class BorderControl : UserControl
     {
-        private System.ComponentModel.IContainer components = null;
         private ComboBox comboDashStyle;
         private NumericUpDown numericWidth;
         private ComboBox comboDashCap;
@@ -80,15 +79,6 @@ namespace CustomControl.BorderControl
                 e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
                 e.Graphics.DrawLine(pen, 20, y, panelPreview.Width - 20, y);
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()

@@ -17,7 +17,6 @@ namespace CustomControl.HatchStyleControl
         private const int Step = 32;
         private const int GridTop = 30;
 
-        private System.ComponentModel.IContainer components = null;
         private SelfColorList foreColorList;
         private SelfColorList backColorList;
 
@@ -88,15 +87,6 @@ namespace CustomControl.HatchStyleControl
             {
                 e.Graphics.DrawRectangle(frame, Rectangle.Inflate(cells[selected], 1, 1));
             }
-        }
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
