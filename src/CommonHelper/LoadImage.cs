@@ -1,6 +1,7 @@
 namespace CustomControl.CommonHelper {
 
     using System.Drawing;
+    using System.IO;
     using System.Reflection;
 
     /// <summary>
@@ -18,7 +19,8 @@ namespace CustomControl.CommonHelper {
         /// </summary>
         /// <returns></returns>
         public static Image[] GetImageList() {
-            Bitmap bitmap = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("CustomControl.CommonHelper.ImageList24.png"));
+            Stream stream = Assembly.GetExecutingAssembly().GetManifestResourceStream("CustomControl.CommonHelper.ImageList24.png");
+            Bitmap bitmap = new Bitmap(stream);
             // The strip holds square icons side by side, so a 240 by 24 strip yields 10; integer
             // division drops any partial icon at the right end.
             int Nos = bitmap.Width / bitmap.Height;
@@ -30,6 +32,8 @@ namespace CustomControl.CommonHelper {
                 // Step right by one icon, whose width equals the strip height.
                 rect.X += bitmap.Height;
             }
+            bitmap.Dispose();
+            stream.Dispose();
             return images;
         }
     }
