@@ -12,7 +12,7 @@ namespace CustomControl.TextureControl {
         private IContainer components;
         private Button butCancel;
         private Button butOk;
-        private List<string> m_List;
+        private List<string> m_ImageSources;
         private TextureControl textureControl1;
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace CustomControl.TextureControl {
         /// <param name="ImageSources">The image sources.</param>
         public TextureControlForm(List<string> ImageSources) {
             InitializeComponent();
-            m_List = ImageSources;
+            m_ImageSources = ImageSources;
         }
 
         /// <summary>
@@ -134,7 +134,7 @@ namespace CustomControl.TextureControl {
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void textureControl1_ReLoad(object sender, System.EventArgs e) {
             this.textureControl1.Current_UseImageType = TextureControl.CurrentImageType.ImageFileLink;
-            this.textureControl1.Current_ImageLinkList = m_List;
+            this.textureControl1.Current_ImageLinkList = m_ImageSources;
         }
     }
 }
