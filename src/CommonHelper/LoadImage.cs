@@ -27,8 +27,8 @@ namespace CustomControl.CommonHelper {
 
             images = new Image[Nos];
             Rectangle rect = new Rectangle(0, 0, bitmap.Height, bitmap.Height);
-            for (int image = 0; image < Nos; image++) {
-                images[image] = bitmap.Clone(rect, bitmap.PixelFormat);
+            for (int index = 0; index < Nos; index++) {
+                images[index] = bitmap.Clone(rect, bitmap.PixelFormat);
                 // Step right by one icon, whose width equals the strip height.
                 rect.X += bitmap.Height;
             }
